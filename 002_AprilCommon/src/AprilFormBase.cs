@@ -283,8 +283,7 @@ namespace April.Common
         {
             try
             {
-                FormMgr.ShowForm("frm_CM_DateTimePicker", true, null, null, FormBorderStyle.None, DockStyle.Fill);
-                frm_CM_DateTimePicker columns = FormMgr.GetForm("frm_CM_DateTimePicker") as frm_CM_DateTimePicker;
+                frm_CM_DateTimePicker columns = FormMgr.ShowForm("frm_CM_DateTimePicker", true, null, null, FormBorderStyle.None, DockStyle.Fill) as frm_CM_DateTimePicker;
                 // Any result other than OK throws, so callers must catch to handle a cancelled
                 // picker. The throw is logged before it leaves.
                 if (columns.DialogResult == DialogResult.OK)

@@ -92,9 +92,10 @@ namespace April.Common
             // The process name has no extension, so ".exe" is added by hand.
             APPLICATION_EXENAME = Process.GetCurrentProcess().ProcessName + ".exe";
             APPLICATION_EXENAME_WITHOUT_EXTENSION = Process.GetCurrentProcess().ProcessName;
-            // The path is cut at the last backslash, so "C:\App\Tool.exe" gives "C:\App". A
-            // Location without a backslash, such as an empty one, makes Substring throw.
-            APPLICATION_LOCATION_WITHOUT_EXENAME = APPLICATION_LOCATION.Substring(0, APPLICATION_LOCATION.LastIndexOf("\\"));
+            // The path is cut at the last directory separator (the backslash on Windows), so
+            // "C:\App\Tool.exe" gives "C:\App". A Location without one, such as an empty one, makes
+            // Substring throw.
+            APPLICATION_LOCATION_WITHOUT_EXENAME = APPLICATION_LOCATION.Substring(0, APPLICATION_LOCATION.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
             // DateMgr passes this value to new CultureInfo, so it has to stay a valid culture
             // name.
             APPLICATION_LANGUAGE = string.Empty;

@@ -63,9 +63,10 @@ namespace April.Common
         public static readonly string USERPROFILE       = Environment.GetFolderPath( Environment.SpecialFolder.UserProfile );
         public static readonly string WINDOWS           = Environment.GetFolderPath( Environment.SpecialFolder.Windows );
         /// <summary>
-        /// Root of the system drive, for example "C:\"; LogMgr builds its log path from it.
+        /// Root of the system drive, for example "C:\"; LogMgr builds its log path from it. The
+        /// separator added at the end keeps an empty SystemDirectory (Mono) from throwing: it gives "/".
         /// </summary>
-        public static readonly string ROOT              = Path.GetPathRoot( Environment.SystemDirectory );
+        public static readonly string ROOT              = Path.GetPathRoot( Environment.SystemDirectory + Path.DirectorySeparatorChar );
 
         /// <summary>
         /// Returns true when the folder already exists, so repeated calls are harmless; false only

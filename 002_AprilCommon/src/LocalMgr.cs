@@ -351,9 +351,10 @@ namespace April.Common
         // This reads the language stored under Software\April\Settings. When the key exists but
         // has no "language" value, GetValue throws, the catch below logs it, and no strings are
         // loaded.
-        AprCommon.DataLinkObject.APPLICATION_LANGUAGE = RegistryMgr.GetLocalLang();
-        // The language saved in the shared data object is the same code passed here. Any code
-        // other than ko_KR, including an empty string, falls back to English.
+        // The shared data object keeps it as a culture name ("ko-KR"), which DateMgr hands to
+        // CultureInfo; GetStrings takes either form. Any code other than ko_KR, including an empty
+        // string, falls back to English.
+        AprCommon.DataLinkObject.APPLICATION_LANGUAGE = RegistryMgr.GetLocalLang().Replace('_', '-');
         GetStrings(AprCommon.DataLinkObject.APPLICATION_LANGUAGE);
       }
       catch (Exception ex)
@@ -373,10 +374,10 @@ namespace April.Common
 			{
 				string[] cStrings;
 
-				// The language code is compared without regard to case, so "ko_kr" and "KO_KR"
-				// both pick Korean. A null code throws here; the catch logs it and leaves every
-				// field unchanged.
-				switch (pLang.ToUpper())
+				// The language code is compared without regard to case and with '-' read as '_',
+				// so "ko_kr", "KO_KR" and "ko-KR" all pick Korean. A null code throws here; the
+				// catch logs it and leaves every field unchanged.
+				switch (pLang.ToUpper().Replace('-', '_'))
 				{
 					case "KO_KR":
 						// The resource text is split line by line on Environment.NewLine. If the

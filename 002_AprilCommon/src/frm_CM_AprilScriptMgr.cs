@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using AprCommon;
-
 namespace April.Common
 {
 	/// <summary>
@@ -63,7 +61,7 @@ namespace April.Common
 			// Must run before the combo boxes below are filled, since it creates them.
 			InitializeComponent();
 			// The title carries the DLL version so the version in use is visible while editing.
-			this.Text = LocalMgr.frm_CM_AprilScriptMgr_ApsTitle + " [ DLL : " + DataLinkObject.DLL_VERSION + " ]";
+			this.Text = LocalMgr.frm_CM_AprilScriptMgr_ApsTitle + " [ DLL : " + AprCommon.DataLinkObject.DLL_VERSION + " ]";
 
 			//Common Paths
 			cpCb.Items.Clear();
@@ -174,7 +172,7 @@ namespace April.Common
             }
 			catch (Exception ex)
 			{
-				LogMgr.Write(DataLinkObject, ex);
+				LogMgr.Write(AprCommon.DataLinkObject, ex);
 				CloseWaitScreen();
 			}
 		}

@@ -1,0 +1,68 @@
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+using April.Common;
+using April.Updater;
+using Xunit;
+
+namespace April.Tests
+{
+    public class UpdaterTests
+    {
+        public UpdaterTests()
+        {
+            Setup.Init();
+        }
+
+        [Fact]
+        public void Updater_RunsTheScriptItIsGiven()
+        {
+            Setup.OnUiThread(() =>
+            {
+                string cDir = Path.Combine(Setup.NewTempDir(), "made");
+
+                using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]", @"C:\App\NoSuchApp.exe" }))
+                {
+                    TextBox cLog = Setup.Find<TextBox>(cForm, "tbLog");
+                    Assert.True(Setup.WaitFor(() => cLog.Text.Contains(LocalMgr.frm_CM_AprilScriptMgr_Run_Completed)));
+                    Assert.True(Directory.Exists(cDir));
+                    Assert.Contains(LocalMgr.cAprilScriptManager_CreateDir + cDir, cLog.Text);
+                    Assert.Equal(string.Empty, Setup.Find<TextBox>(cForm, "tbErr").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void Updater_WithOneArgument_RunsNothing()
+        {
+            Setup.OnUiThread(() =>
+            {
+                string cDir = Path.Combine(Setup.NewTempDir(), "made");
+
+                using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]" }))
+                {
+                    Thread.Sleep(500);
+                    Assert.Equal(LocalMgr.AprilUpdater_ArgsNotFound, Setup.Find<TextBox>(cForm, "tbLog").Text);
+                    Assert.False(Directory.Exists(cDir));
+                }
+            });
+        }
+
+        [Fact]
+        public void Updater_RefusesTextThatIsNoScript()
+        {
+            Setup.OnUiThread(() =>
+            {
+                string cDir = Path.Combine(Setup.NewTempDir(), "made");
+
+                using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[CREATEDIR] " + cDir, @"C:\App\NoSuchApp.exe" }))
+                {
+                    TextBox cErr = Setup.Find<TextBox>(cForm, "tbErr");
+                    Assert.True(Setup.WaitFor(() => cErr.Text.Contains(LocalMgr.cAprilScriptManager_NotApsType)));
+                    Assert.False(Directory.Exists(cDir));
+                }
+            });
+        }
+    }
+}
