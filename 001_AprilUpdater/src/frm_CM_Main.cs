@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -69,10 +70,11 @@ namespace April.Updater
 
                 cApsContent = pApsContent[0];
                 cAppPath = pApsContent[1];
-                // Strips everything up to and including the last backslash, leaving the file name.
-                // For "C:\\App\\Foo.exe" this gives "Foo.exe". With no backslash, LastIndexOf
-                // returns -1, the removed prefix is empty, and the whole argument is kept.
-                cAppName = pApsContent[1].RemoveString(pApsContent[1].Substring(0, pApsContent[1].LastIndexOf("\\") + 1));
+                // Strips everything up to and including the last backslash, then the extension,
+                // leaving the process name that IsRunning and Kill look up. For "C:\\App\\Foo.exe"
+                // this gives "Foo". With no backslash, LastIndexOf returns -1, the removed prefix is
+                // empty, and GetFileNameWithoutExtension alone cuts the path.
+                cAppName = Path.GetFileNameWithoutExtension(pApsContent[1].RemoveString(pApsContent[1].Substring(0, pApsContent[1].LastIndexOf("\\") + 1)));
 
                 tbLog.Run(() =>
                 {

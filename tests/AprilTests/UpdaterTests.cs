@@ -64,5 +64,29 @@ namespace April.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Updater_StopsEveryRunningInstanceFirst()
+        {
+            Setup.OnUiThread(() =>
+            {
+                string cName = "aprupd" + System.Environment.TickCount % 10000;
+                var cFirst = Setup.StartNamedSleep(cName);
+                var cSecond = Setup.StartNamedSleep(cName);
+                Assert.True(Setup.WaitFor(() => ProcessMgr.ProcessCount(cName) == 2));
+                string cDir = Path.Combine(Setup.NewTempDir(), "made");
+
+                using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]", @"C:\App\" + cName + ".exe" }))
+                {
+                    TextBox cLog = Setup.Find<TextBox>(cForm, "tbLog");
+                    Assert.True(Setup.WaitFor(() => Directory.Exists(cDir)));
+                    Assert.True(cFirst.WaitForExit(5000) && cSecond.WaitForExit(5000));
+                    Assert.False(ProcessMgr.IsRunning(cName));
+                    Assert.Contains(LocalMgr.AprilUpdater_KillingProcess + cName, cLog.Text);
+                    Assert.Contains(cName + LocalMgr.AprilUpdater_KilledProcess, cLog.Text);
+                    Assert.True(Setup.WaitFor(() => !FormMgr.IsFormOpened("frm_CM_WaitScreen")));
+                }
+            });
+        }
     }
 }
