@@ -70,11 +70,11 @@ namespace April.Updater
 
                 cApsContent = pApsContent[0];
                 cAppPath = pApsContent[1];
-                // Strips everything up to and including the last backslash, then the extension,
-                // leaving the process name that IsRunning and Kill look up. For "C:\\App\\Foo.exe"
-                // this gives "Foo". With no backslash, LastIndexOf returns -1, the removed prefix is
-                // empty, and GetFileNameWithoutExtension alone cuts the path.
-                cAppName = Path.GetFileNameWithoutExtension(pApsContent[1].RemoveString(pApsContent[1].Substring(0, pApsContent[1].LastIndexOf("\\") + 1)));
+                // Keeps what follows the last backslash, then drops the extension, leaving the
+                // process name that IsRunning and Kill look up. For "C:\\App\\Foo.exe" this gives
+                // "Foo". With no backslash, LastIndexOf returns -1, the whole argument is kept, and
+                // GetFileNameWithoutExtension alone cuts a "/" path.
+                cAppName = Path.GetFileNameWithoutExtension(pApsContent[1].Substring(pApsContent[1].LastIndexOf("\\") + 1));
 
                 tbLog.Run(() =>
                 {

@@ -34,6 +34,23 @@ namespace April.Tests
         }
 
         [Fact]
+        public void StartUpdater_StartsTheUpdaterWithTheScript()
+        {
+            string cDir = Path.Combine(Setup.NewTempDir(), "made");
+
+            ProcessMgr.StartUpdater(typeof(frm_CM_Main).Assembly.Location, "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]");
+
+            try
+            {
+                Assert.True(Setup.WaitFor(() => Directory.Exists(cDir)));
+            }
+            finally
+            {
+                while (ProcessMgr.IsRunning("AprilUpdater")) ProcessMgr.Kill("AprilUpdater");
+            }
+        }
+
+        [Fact]
         public void Updater_WithOneArgument_RunsNothing()
         {
             Setup.OnUiThread(() =>
