@@ -39,9 +39,7 @@ namespace April.Tests
         public void ProcessMgr_StartsFindsAndKillsAProcess()
         {
             string cName = "aprproc" + Environment.TickCount % 10000;
-            string cPath = System.IO.Path.Combine(Setup.NewTempDir(), cName);
-            System.IO.File.Copy("/bin/sleep", cPath);
-            System.Diagnostics.Process.Start("chmod", "+x " + cPath).WaitForExit();
+            string cPath = Setup.CopyOfSleep(cName);
 
             Assert.True(ProcessMgr.Start(cPath, "60"));
             Assert.True(Setup.WaitFor(() => ProcessMgr.IsRunning(cName)));

@@ -1,6 +1,5 @@
 using System.IO;
 using System.IO.Compression;
-using System.Threading;
 
 using April.Common;
 using Xunit;

@@ -109,14 +109,19 @@ namespace April.Tests
         }
 
         /// <summary>
-        /// Starts a copy of sleep under a name of its own, so that it can be found by name.
+        /// A copy of sleep under a name of its own, so that its process can be found by name.
         /// </summary>
-        public static Process StartNamedSleep(string pName)
+        public static string CopyOfSleep(string pName)
         {
             string cPath = Path.Combine(NewTempDir(), pName);
             File.Copy("/bin/sleep", cPath);
             Process.Start("chmod", "+x " + cPath).WaitForExit();
-            return Process.Start(cPath, "60");
+            return cPath;
+        }
+
+        public static Process StartNamedSleep(string pName)
+        {
+            return Process.Start(CopyOfSleep(pName), "60");
         }
     }
 }
