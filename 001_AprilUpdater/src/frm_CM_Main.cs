@@ -84,7 +84,8 @@ namespace April.Updater
                                 + cAppName.AppendNewLine();
                 });
 
-                cMRE.Set();
+                // The worker waits for this signal, so it reaches the boxes only once they exist.
+                Shown += (sender, e) => cMRE.Set();
                 cWorker.RunWorkerAsync();
             }
             catch (Exception ex)
@@ -108,8 +109,8 @@ namespace April.Updater
             {
                 #region WAIT REQUEST ========================
 
-                // Waits at most 3 seconds for the signal. The constructor sets it before starting
-                // the worker, so this normally returns at once. Reset re-arms it for later waits.
+                // Waits at most 3 seconds for the signal, which the form's Shown event sets once
+                // the window and its boxes exist. Reset re-arms it for later waits.
                 cMRE.WaitOne(3000);
                 cMRE.Reset();
 

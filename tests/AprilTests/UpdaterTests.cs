@@ -24,6 +24,7 @@ namespace April.Tests
 
                 using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]", @"C:\App\NoSuchApp.exe" }))
                 {
+                    cForm.Show();
                     TextBox cLog = Setup.Find<TextBox>(cForm, "tbLog");
                     Assert.True(Setup.WaitFor(() => cLog.Text.Contains(LocalMgr.frm_CM_AprilScriptMgr_Run_Completed)));
                     Assert.True(Directory.Exists(cDir));
@@ -76,6 +77,10 @@ namespace April.Tests
                 using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[CREATEDIR] " + cDir, @"C:\App\NoSuchApp.exe" }))
                 {
                     TextBox cErr = Setup.Find<TextBox>(cForm, "tbErr");
+                    // The worker reaches the boxes only once the window is shown.
+                    Thread.Sleep(1000);
+                    Assert.Equal(string.Empty, cErr.Text);
+                    cForm.Show();
                     Assert.True(Setup.WaitFor(() => cErr.Text.Contains(LocalMgr.cAprilScriptManager_NotApsType)));
                     Assert.False(Directory.Exists(cDir));
                 }
@@ -95,6 +100,7 @@ namespace April.Tests
 
                 using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[APRILSCRIPTBEGIN] [CREATEDIR] " + cDir + " [APRILSCRIPTEND]", @"C:\App\" + cName + ".exe" }))
                 {
+                    cForm.Show();
                     TextBox cLog = Setup.Find<TextBox>(cForm, "tbLog");
                     Assert.True(Setup.WaitFor(() => Directory.Exists(cDir)));
                     Assert.True(cFirst.WaitForExit(5000) && cSecond.WaitForExit(5000));
