@@ -293,15 +293,14 @@ namespace April.Common
                 {
                     if (pIncludeExtension)
                     {
-                        // ToString on FileInfo from GetFiles gives the bare file name, not the
-                        // full path.
-                        strRet[i] = di.GetFiles()[i].ToString();
+                        // Name is the bare file name, not the full path.
+                        strRet[i] = di.GetFiles()[i].Name;
                     }
                     else
                     {
                         // A name with no dot makes LastIndexOf return -1 and Substring throw,
                         // which is logged and rethrown. Example: "a.b.txt" becomes "a.b".
-                        strRet[i] = di.GetFiles()[i].ToString().Substring(0, di.GetFiles()[i].ToString().LastIndexOf("."));                  
+                        strRet[i] = di.GetFiles()[i].Name.Substring(0, di.GetFiles()[i].Name.LastIndexOf("."));                  
                     }
                 }
 

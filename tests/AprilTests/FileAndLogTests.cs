@@ -34,9 +34,8 @@ namespace April.Tests
             Assert.False(FileMgr.Copy(cFile, Path.Combine(cDir, "b.txt")));
             Assert.True(FileMgr.Move(Path.Combine(cDir, "b.txt"), Path.Combine(cDir, "c.txt")));
             Assert.True(FileMgr.Exists(Path.Combine(cDir, "c.txt")) && !Path.Combine(cDir, "b.txt").Exists());
-            // .NET Framework gives the bare names; Mono's FileInfo.ToString gives the full paths.
-            Assert.Equal("a.txt", Path.GetFileName(Assert.Single(FileMgr.GetAllFilesName(cSub))));
-            Assert.Equal("a", Path.GetFileName(Assert.Single(FileMgr.GetAllFilesName(cSub, false))));
+            Assert.Equal("a.txt", Assert.Single(FileMgr.GetAllFilesName(cSub)));
+            Assert.Equal("a", Assert.Single(FileMgr.GetAllFilesName(cSub, false)));
             Assert.Equal(3, FileMgr.GetFileSize(cFile));
             Assert.Equal(6, FileMgr.GetDirectorySize(cDir));
             Assert.Equal(Path.Combine(cSub, "a.log"), FileMgr.ChangeExtension(cFile, ".log"));
