@@ -41,8 +41,8 @@ namespace April.Common
             // unpainted shows white.
             pGraphic.FillRectangle(GraphicMgr.CreateSolidBrush(System.Drawing.Color.White), buttonRec); // White Color 로 사각형 내부 전체 채우기
 
-            // This overload always draws the Normal state and draws no text or image.
-            ButtonRenderer.DrawButton(pGraphic, buttonRec, PushButtonState.Normal); // normal rendering button 
+            // Draws the face in the Normal state with the button's Text and Font.
+            ButtonRenderer.DrawButton(pGraphic, buttonRec, this.Text, this.Font, false, PushButtonState.Normal); // normal rendering button 
         }
 
         /// <summary>

@@ -179,16 +179,26 @@ namespace April.Tests
                     Assert.Equal(10, GraphicMgr.SetDefaultFont().Size);
                 }
 
-                using (AprilButton cButton = new AprilButton { Size = new Size(80, 30), Text = "TEXT" })
+                using (AprilButton cButton = new AprilButton { Size = new Size(80, 30), Text = "OK" })
+                using (AprilButton cBlank = new AprilButton { Size = new Size(80, 30), Text = string.Empty })
                 using (Bitmap cBitmap = new Bitmap(80, 30))
+                using (Bitmap cBlankBitmap = new Bitmap(80, 30))
                 {
                     bool cPaintRaised = false;
                     cButton.Paint += (s, e) => cPaintRaised = true;
                     cButton.DrawToBitmap(cBitmap, new Rectangle(0, 0, 80, 30));
+                    cBlank.DrawToBitmap(cBlankBitmap, new Rectangle(0, 0, 80, 30));
 
                     // The face is drawn by ButtonRenderer over white: no pixel is left unpainted.
                     Assert.NotEqual(0, cBitmap.GetPixel(40, 15).A);
                     Assert.False(cPaintRaised);
+
+                    // The caption is drawn: the face differs from the same button with no text.
+                    bool cCaptionDrawn = false;
+                    for (int x = 0; x < 80; x++)
+                        for (int y = 0; y < 30; y++)
+                            cCaptionDrawn |= cBitmap.GetPixel(x, y) != cBlankBitmap.GetPixel(x, y);
+                    Assert.True(cCaptionDrawn);
                 }
 
                 // A plain button drawn the same way does raise Paint.
