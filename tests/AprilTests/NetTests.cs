@@ -65,11 +65,12 @@ namespace April.Tests
             string cDir = Setup.NewTempDir();
             string cLog = Path.Combine(Path.GetTempPath(), "explorer.log");
 
-            ProcessMgr.ExecuteCmd("echo done > " + cDir + "/cmd.txt");
+            ProcessMgr.ExecuteCmd("mkdir \"" + cDir + "/a b\" && echo done > \"" + cDir + "/a b/cmd.txt\"");
             ProcessMgr.OpenExplorer(cDir);
 
-            Assert.True(Setup.WaitFor(() => File.Exists(cDir + "/cmd.txt") && File.Exists(cLog) && File.ReadAllText(cLog).Contains(cDir)));
-            Assert.Equal("done", File.ReadAllText(cDir + "/cmd.txt").Trim());
+            Assert.True(Setup.WaitFor(() => File.Exists(cDir + "/a b/cmd.txt") && File.Exists(cLog) && File.ReadAllText(cLog).Contains(cDir)));
+            Assert.Equal("done", File.ReadAllText(cDir + "/a b/cmd.txt").Trim());
+            Assert.False(Directory.Exists(cDir + "/a"));
         }
     }
 }
