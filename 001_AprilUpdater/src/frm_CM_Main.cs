@@ -84,9 +84,10 @@ namespace April.Updater
                                 + cAppName.AppendNewLine();
                 });
 
-                // The worker waits for this signal, so it reaches the boxes only once they exist.
-                Shown += (sender, e) => cMRE.Set();
-                cWorker.RunWorkerAsync();
+                cMRE.Set();
+                // The worker starts once the window is shown, so it reaches the boxes only after
+                // they exist.
+                Shown += (sender, e) => cWorker.RunWorkerAsync();
             }
             catch (Exception ex)
             {
@@ -109,8 +110,8 @@ namespace April.Updater
             {
                 #region WAIT REQUEST ========================
 
-                // Waits at most 3 seconds for the signal, which the form's Shown event sets once
-                // the window and its boxes exist. Reset re-arms it for later waits.
+                // Waits at most 3 seconds for the signal. The constructor sets it before the
+                // worker starts, so this normally returns at once. Reset re-arms it for later waits.
                 cMRE.WaitOne(3000);
                 cMRE.Reset();
 
@@ -162,6 +163,7 @@ namespace April.Updater
                 // Errors are written to the log file and to the error box, so the window stays
                 // open and lists them.
                 LogMgr.Write(AprCommon.DataLinkObject, ex);
+                CloseWaitScreen();
 
                 tbErr.Run(() =>
                 {

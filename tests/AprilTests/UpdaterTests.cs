@@ -77,8 +77,8 @@ namespace April.Tests
                 using (frm_CM_Main cForm = new frm_CM_Main(new[] { "[CREATEDIR] " + cDir, @"C:\App\NoSuchApp.exe" }))
                 {
                     TextBox cErr = Setup.Find<TextBox>(cForm, "tbErr");
-                    // The worker reaches the boxes only once the window is shown.
-                    Thread.Sleep(1000);
+                    // The worker starts only once the window is shown, however long that takes.
+                    Thread.Sleep(3500);
                     Assert.Equal(string.Empty, cErr.Text);
                     cForm.Show();
                     Assert.True(Setup.WaitFor(() => cErr.Text.Contains(LocalMgr.cAprilScriptManager_NotApsType)));
