@@ -47,6 +47,8 @@ namespace April.Common
                 // Subscribe before Send_DTO so the new form receives its own start-up message
                 // along with every other subscriber.
                 cDTOEvent += new DTOEventHandler(newForm.Received_DTO);
+                // A closed form is taken off again, so it is neither kept alive nor sent messages.
+                newForm.FormClosed += (sender, e) => cDTOEvent -= new DTOEventHandler(newForm.Received_DTO);
 
                 if (pMdiForm != null)
                 {
@@ -136,10 +138,12 @@ namespace April.Common
         {
             try
             {
-                // Handlers run synchronously in subscription order; one handler's exception stops
-                // the rest and is only logged.
+                // Handlers run synchronously in subscription order; a handler's exception is
+                // logged and the remaining forms still receive the message.
                 if (cDTOEvent != null)
-                    cDTOEvent( e );
+                    foreach (DTOEventHandler cHandler in cDTOEvent.GetInvocationList())
+                        try { cHandler( e ); }
+                        catch (Exception err) { LogMgr.Write( AprCommon.DataLinkObject, err ); }
             }
             catch (Exception err)
             {

@@ -135,6 +135,11 @@ namespace April.Tests
                     cForm.Close();
                 }
                 Assert.False(FormMgr.IsFormOpened("frm_Test_Receiver"));
+
+                // A closed form no longer receives messages.
+                cForm.cReceived = null;
+                FormMgr.Send_DTO(new DTOEventArgs("src", "frm_Test_Receiver", "late"));
+                Assert.Null(cForm.cReceived);
             });
         }
 
