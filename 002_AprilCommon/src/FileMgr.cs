@@ -298,9 +298,9 @@ namespace April.Common
                     }
                     else
                     {
-                        // A name with no dot makes LastIndexOf return -1 and Substring throw,
-                        // which is logged and rethrown. Example: "a.b.txt" becomes "a.b".
-                        strRet[i] = di.GetFiles()[i].Name.Substring(0, di.GetFiles()[i].Name.LastIndexOf("."));                  
+                        // Only the last extension is dropped, and a name with no dot is kept whole.
+                        // Example: "a.b.txt" becomes "a.b".
+                        strRet[i] = Path.GetFileNameWithoutExtension(di.GetFiles()[i].Name);
                     }
                 }
 
@@ -322,7 +322,7 @@ namespace April.Common
             try
             {
                 foreach (string file in Directory.GetFiles(AprCommon.DataLinkObject.APPLICATION_LOCATION_WITHOUT_EXENAME))
-                    if (GetFileExtension(file, false).ToUpper().Equals(".APRILOLD"))
+                    if (Path.GetExtension(file).ToUpper().Equals(".APRILOLD"))
                         Delete( file );
             }
             catch (Exception e)

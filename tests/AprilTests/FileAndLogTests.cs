@@ -36,6 +36,9 @@ namespace April.Tests
             Assert.True(FileMgr.Exists(Path.Combine(cDir, "c.txt")) && !Path.Combine(cDir, "b.txt").Exists());
             Assert.Equal("a.txt", Assert.Single(FileMgr.GetAllFilesName(cSub)));
             Assert.Equal("a", Assert.Single(FileMgr.GetAllFilesName(cSub, false)));
+            string cPlainDir = Setup.NewTempDir();
+            Assert.True(FileMgr.Create(Path.Combine(cPlainDir, "noext")));
+            Assert.Equal("noext", Assert.Single(FileMgr.GetAllFilesName(cPlainDir, false)));
             Assert.Equal(3, FileMgr.GetFileSize(cFile));
             Assert.Equal(6, FileMgr.GetDirectorySize(cDir));
             Assert.Equal(Path.Combine(cSub, "a.log"), FileMgr.ChangeExtension(cFile, ".log"));
