@@ -223,6 +223,7 @@ namespace April.Common
             catch (Exception e)
             {
                 LogMgr.Write(AprCommon.DataLinkObject, e);
+                throw e;
             }
         }
 

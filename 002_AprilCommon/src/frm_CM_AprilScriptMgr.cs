@@ -210,8 +210,17 @@ namespace April.Common
 			// Saving to a new path does not update cSelectedPath or the status label.
 			if(!cPath.IsNullOrEmpty())
 			{
-				MsgBoxOK(LocalMgr.frm_CM_AprilScriptMgr_FileSavedTo + cPath, "Information", true);
-				FileMgr.Write(cPath, tbScript.Text, true);
+				// A failed write throws and is logged, so the saved message follows only a write
+				// that worked.
+				try
+				{
+					FileMgr.Write(cPath, tbScript.Text, true);
+					MsgBoxOK(LocalMgr.frm_CM_AprilScriptMgr_FileSavedTo + cPath, "Information", true);
+				}
+				catch (Exception ex)
+				{
+					LogMgr.Write(AprCommon.DataLinkObject, ex);
+				}
 			}
 		}
 
