@@ -195,9 +195,8 @@ namespace April.Common
             }
             catch( Exception ex )
             {
-                // A failed sort is passed to LogMgr.Write and not rethrown, so the caller sees no
-                // exception.
                 LogMgr.Write( AprCommon.DataLinkObject , ex , "" );
+                throw ex;
             }
         }
 

@@ -318,10 +318,9 @@ namespace April.Common
 		{
 			try
 			{
-				// The form is kept in a static field, so each call replaces the previous instance
-				// and only the latest dialog stays reachable from this class.
-				cLocal = new frm_CM_Localization();
-        return cLocal.ShowDialog();
+				// The form is kept in a static field and disposed once its dialog closes.
+				using (cLocal = new frm_CM_Localization())
+					return cLocal.ShowDialog();
       }
 			catch (Exception ex)
 			{

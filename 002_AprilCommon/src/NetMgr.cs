@@ -47,7 +47,7 @@ namespace April.Common
         var cWellKnown = "Microsoft NCSI";
         var cHostEntry = "dns.msftncsi.com";
         var cHostAdress = "131.107.255.255";
-        var cWebClient = new WebClient();
+        using var cWebClient = new WebClient();
         // The check needs both the probe page text and the DNS answer to match the expected
         // values. Any mismatch, timeout or exception counts as being offline.
         var cString = cWebClient.DownloadString(cCheckUrl);
@@ -78,7 +78,7 @@ namespace April.Common
         // An offline state throws a plain Exception, which is logged and rethrown to the caller.
         if (!InternetConnected()) throw new Exception();
 
-        WebClient WebClient = new WebClient();
+        using WebClient WebClient = new WebClient();
         string cDownloadString = WebClient.DownloadString("http://checkip.dyndns.org");
         string cResult = cDownloadString.Split(':')[1].Split('<')[0].Trim();
         return cResult;
@@ -102,7 +102,7 @@ namespace April.Common
         // Every call makes a full connectivity probe before the real download, which adds two
         // network round trips.
         if (!InternetConnected()) throw new Exception();
-        WebClient WebClient = new WebClient();
+        using WebClient WebClient = new WebClient();
 				return WebClient.DownloadString(pUrl);
 			}
 			catch(Exception ex)
@@ -129,7 +129,7 @@ namespace April.Common
         // Any existing file is removed first, so a download that fails after this point leaves no
         // file at that path.
         if (pPath.Exists()) FileMgr.Delete(pPath);
-        WebClient WebClient = new WebClient();
+        using WebClient WebClient = new WebClient();
         WebClient.DownloadFile(new Uri(pUrl), pPath);  
       }
       catch(Exception ex)

@@ -155,7 +155,8 @@ namespace April.Common
 			{
 				// CreateSubKey opens the key if it already exists, so this call both creates and
 				// updates.
-				SetValue(CreateKey(APPLICATION_PATH + "\\" + pFolderName), pValueName, pValue, pRegValueKind);
+				using (RegistryKey cKey = CreateKey(APPLICATION_PATH + "\\" + pFolderName))
+					SetValue(cKey, pValueName, pValue, pRegValueKind);
 			}
 			catch (Exception ex)
 			{
@@ -174,7 +175,8 @@ namespace April.Common
 			try
 			{
 				// If the folder key is missing, OpenKey returns null and GetValue throws.
-				return GetValue(OpenKey(APPLICATION_PATH + "\\" + pFolderName, true), pValueName);
+				using (RegistryKey cKey = OpenKey(APPLICATION_PATH + "\\" + pFolderName, true))
+					return GetValue(cKey, pValueName);
 			}
 			catch (Exception ex)
 			{
@@ -192,7 +194,8 @@ namespace April.Common
 		{
 			try
 			{
-				DeleteValue(OpenKey(APPLICATION_PATH + "\\" + pFolderName), pValueName);
+				using (RegistryKey cKey = OpenKey(APPLICATION_PATH + "\\" + pFolderName))
+					DeleteValue(cKey, pValueName);
 			}
 			catch (Exception ex)
 			{
@@ -209,10 +212,12 @@ namespace April.Common
 			try
 			{
 				// The key is created only when it is missing. It is then reopened as writable,
-				// because the key returned by CreateKey is not used.
-				if (RegistryMgr.OpenKey(BASE_PATH + "\\Settings") == null)
-					RegistryMgr.CreateKey(BASE_PATH + "\\Settings");
-				SetValue(OpenKey(BASE_PATH + "\\Settings"), "language", pLang);
+				// and every key opened here is closed again.
+				using (RegistryKey cKey = RegistryMgr.OpenKey(BASE_PATH + "\\Settings"))
+					if (cKey == null)
+						RegistryMgr.CreateKey(BASE_PATH + "\\Settings").Close();
+				using (RegistryKey cKey = OpenKey(BASE_PATH + "\\Settings"))
+					SetValue(cKey, "language", pLang);
 			}
 			catch (Exception ex)
 			{
@@ -230,9 +235,11 @@ namespace April.Common
 			{
 				// A missing settings key gives an empty string, which GetStrings treats as
 				// English. A key that exists but has no value throws instead.
-				if (RegistryMgr.OpenKey(BASE_PATH + "\\Settings") == null)
-					return string.Empty;
-				return GetValue(OpenKey(BASE_PATH + "\\Settings"), "language");
+				using (RegistryKey cKey = RegistryMgr.OpenKey(BASE_PATH + "\\Settings"))
+					if (cKey == null)
+						return string.Empty;
+				using (RegistryKey cKey = OpenKey(BASE_PATH + "\\Settings"))
+					return GetValue(cKey, "language");
 			}
 			catch (Exception ex)
 			{
