@@ -170,17 +170,17 @@ namespace April.Common
                 // Only the exact default filter string is swapped for the localised one. Any other
                 // filter is used as given.
                 if (pFilter.Equals("ALL FILES(*.*)|*.*")) pFilter = LocalMgr.cAprilFormBase_pFilter;
-                OpenFileDialog columns = new OpenFileDialog();
-                columns.Title = pTitle;
-                columns.Filter = pFilter;
-                columns.FilterIndex = pFilterIndex;
-                columns.FileName = string.Empty;
-                columns.CheckFileExists = true;
-                columns.CheckPathExists = true;
-                columns.InitialDirectory = "C:\\\\";
-                DialogResult dialogResult = columns.ShowDialog();
+                OpenFileDialog cDialog = new OpenFileDialog();
+                cDialog.Title = pTitle;
+                cDialog.Filter = pFilter;
+                cDialog.FilterIndex = pFilterIndex;
+                cDialog.FileName = string.Empty;
+                cDialog.CheckFileExists = true;
+                cDialog.CheckPathExists = true;
+                cDialog.InitialDirectory = "C:\\\\";
+                DialogResult dialogResult = cDialog.ShowDialog();
                 if (dialogResult == DialogResult.OK)
-                    return columns.FileName;
+                    return cDialog.FileName;
                 else
                     return string.Empty;
             }
@@ -198,22 +198,22 @@ namespace April.Common
             try
             {
                 if (pFilter.Equals("ALL FILES(*.*)|*.*")) pFilter = LocalMgr.cAprilFormBase_pFilter;
-                SaveFileDialog columns = new SaveFileDialog();
-                columns.Title = pTitle;
-                columns.Filter = pFilter;
-                columns.FilterIndex = pFilterIndex;
-                columns.FileName = pFileName;
-                columns.CheckFileExists = false;
-                columns.CheckPathExists = true;
-                columns.InitialDirectory = "C:\\\\";
-                columns.OverwritePrompt = pOverwritePrompt;
-                DialogResult dialogResult = columns.ShowDialog();
+                SaveFileDialog cDialog = new SaveFileDialog();
+                cDialog.Title = pTitle;
+                cDialog.Filter = pFilter;
+                cDialog.FilterIndex = pFilterIndex;
+                cDialog.FileName = pFileName;
+                cDialog.CheckFileExists = false;
+                cDialog.CheckPathExists = true;
+                cDialog.InitialDirectory = "C:\\\\";
+                cDialog.OverwritePrompt = pOverwritePrompt;
+                DialogResult dialogResult = cDialog.ShowDialog();
                 if (dialogResult == DialogResult.OK)
                 {
                     // The chosen file is created through FileMgr as soon as the user confirms,
                     // before the caller writes anything to it.
-                    FileMgr.Create(columns.FileName);
-                    return columns.FileName;
+                    FileMgr.Create(cDialog.FileName);
+                    return cDialog.FileName;
                 }
                 else
                     return string.Empty;
@@ -234,10 +234,10 @@ namespace April.Common
         {
             try
             {
-                ColorDialog columns = new ColorDialog();
-                DialogResult dialogResult = columns.ShowDialog();
+                ColorDialog cDialog = new ColorDialog();
+                DialogResult dialogResult = cDialog.ShowDialog();
                 if (dialogResult == DialogResult.OK)
-                    return columns.Color;
+                    return cDialog.Color;
                 else
                     return Color.Transparent;
             }
@@ -257,10 +257,10 @@ namespace April.Common
         {
             try
             {
-                FolderBrowserDialog columns = new FolderBrowserDialog();
-                DialogResult dialogResult = columns.ShowDialog();
+                FolderBrowserDialog cDialog = new FolderBrowserDialog();
+                DialogResult dialogResult = cDialog.ShowDialog();
                 if (dialogResult == DialogResult.OK)
-                    return columns.SelectedPath;
+                    return cDialog.SelectedPath;
                 else
                     if (pControl == null)
                         return string.Empty;
@@ -283,11 +283,11 @@ namespace April.Common
         {
             try
             {
-                frm_CM_DateTimePicker columns = FormMgr.ShowForm("frm_CM_DateTimePicker", true, null, null, FormBorderStyle.None, DockStyle.Fill) as frm_CM_DateTimePicker;
+                frm_CM_DateTimePicker cPicker = FormMgr.ShowForm("frm_CM_DateTimePicker", true, null, null, FormBorderStyle.None, DockStyle.Fill) as frm_CM_DateTimePicker;
                 // Any result other than OK throws, so callers must catch to handle a cancelled
                 // picker. The throw is logged before it leaves.
-                if (columns.DialogResult == DialogResult.OK)
-                    return columns.DATETIME;
+                if (cPicker.DialogResult == DialogResult.OK)
+                    return cPicker.DATETIME;
                 else
                     throw new System.Exception();
             }

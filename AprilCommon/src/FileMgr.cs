@@ -239,9 +239,9 @@ namespace April.Common
 
                 // The reader is closed only on success; if ReadToEnd throws, it is left for the
                 // finalizer.
-                StreamReader sw = File.OpenText(pPath);
-                string strContent = sw.ReadToEnd();
-                sw.Close();
+                StreamReader sr = File.OpenText(pPath);
+                string strContent = sr.ReadToEnd();
+                sr.Close();
 
                 return strContent;
             }

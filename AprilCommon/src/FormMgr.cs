@@ -83,21 +83,21 @@ namespace April.Common
         {
             try
             {
-                Form pForm = null;
+                Form cForm = null;
 
                 // Matches Form.Name, not the class name that ShowForm uses; if several match, the
                 // last one is returned.
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form.Name.Equals(pFormName))
-                        pForm = form;
+                        cForm = form;
                 }
 
-                if (pForm == null)
+                if (cForm == null)
                     throw new Exception();
 
                 // A match that is not an AprilFormBase gives null instead of throwing.
-                return pForm as AprilFormBase;
+                return cForm as AprilFormBase;
             }
             catch (Exception e)
             {
@@ -158,16 +158,16 @@ namespace April.Common
         {
             try
             {
-                Form pForm = null;
+                Form cForm = null;
 
                 foreach (Form form in Application.OpenForms)
                 {
                     if (form.IsMdiContainer)
-                        pForm = form;
+                        cForm = form;
                 }
 
                 // Returns the last open MDI container, or null when there is none.
-                return pForm as AprilFormBase;
+                return cForm as AprilFormBase;
             }
             catch (Exception e)
             {

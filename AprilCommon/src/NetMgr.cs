@@ -78,8 +78,8 @@ namespace April.Common
         // An offline state throws a plain Exception, which is logged and rethrown to the caller.
         if (!InternetConnected()) throw new Exception();
 
-        using WebClient WebClient = new WebClient();
-        string cDownloadString = WebClient.DownloadString("http://checkip.dyndns.org");
+        using WebClient cWebClient = new WebClient();
+        string cDownloadString = cWebClient.DownloadString("http://checkip.dyndns.org");
         string cResult = cDownloadString.Split(':')[1].Split('<')[0].Trim();
         return cResult;
       }
@@ -102,8 +102,8 @@ namespace April.Common
         // Every call makes a full connectivity probe before the real download, which adds two
         // network round trips.
         if (!InternetConnected()) throw new Exception();
-        using WebClient WebClient = new WebClient();
-				return WebClient.DownloadString(pUrl);
+        using WebClient cWebClient = new WebClient();
+				return cWebClient.DownloadString(pUrl);
 			}
 			catch(Exception ex)
 			{
@@ -129,8 +129,8 @@ namespace April.Common
         // Any existing file is removed first, so a download that fails after this point leaves no
         // file at that path.
         if (pPath.Exists()) FileMgr.Delete(pPath);
-        using WebClient WebClient = new WebClient();
-        WebClient.DownloadFile(new Uri(pUrl), pPath);  
+        using WebClient cWebClient = new WebClient();
+        cWebClient.DownloadFile(new Uri(pUrl), pPath);  
       }
       catch(Exception ex)
 			{

@@ -26,7 +26,7 @@ namespace April.Updater
         /// Sets up the window and, when arguments are valid, starts the update on a background
         /// worker.
         /// </summary>
-        public frm_CM_Main(string[] pApsContent)
+        public frm_CM_Main(string[] pArgs)
         {
             try
             {
@@ -62,23 +62,23 @@ namespace April.Updater
                 // Needs at least two arguments: the script content first, then the target
                 // application path. With fewer, only a message is shown and the worker never
                 // starts.
-                if (pApsContent.Length < 2)
+                if (pArgs.Length < 2)
                 {
                     tbLog.Text = LocalMgr.AprilUpdater_ArgsNotFound;
                     return;
                 }
 
-                cApsContent = pApsContent[0];
-                cAppPath = pApsContent[1];
+                cApsContent = pArgs[0];
+                cAppPath = pArgs[1];
                 // Keeps what follows the last backslash, then drops the extension, leaving the
                 // process name that IsRunning and Kill look up. For "C:\\App\\Foo.exe" this gives
                 // "Foo". With no backslash, LastIndexOf returns -1, the whole argument is kept, and
                 // GetFileNameWithoutExtension alone cuts a "/" path.
-                cAppName = Path.GetFileNameWithoutExtension(pApsContent[1].Substring(pApsContent[1].LastIndexOf("\\") + 1));
+                cAppName = Path.GetFileNameWithoutExtension(cAppPath.Substring(cAppPath.LastIndexOf("\\") + 1));
 
                 tbLog.Run(() =>
                 {
-                    tbLog.Text += pApsContent[1].AppendNewLine()
+                    tbLog.Text += cAppPath.AppendNewLine()
                                 + cApsContent.AppendNewLine()
                                 + cAppPath.AppendNewLine()
                                 + cAppName.AppendNewLine();
