@@ -291,8 +291,7 @@ namespace April.Common
             try
             {
                 // A null pObj throws. The result is the full type name, such as "System.Int32".
-                Type type = pObj.GetType();
-                return type.ToString();
+                return pObj.GetType().ToString();
                 
             }
             catch (Exception ex)

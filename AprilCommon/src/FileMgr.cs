@@ -402,9 +402,7 @@ namespace April.Common
                 if (!Exists(pPath))
                     throw new Exception();
 
-                FileInfo fi = new FileInfo( pPath );
-
-                return fi.Length;
+                return new FileInfo( pPath ).Length;
             }
             catch (Exception e)
             {

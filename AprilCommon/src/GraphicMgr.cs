@@ -47,7 +47,7 @@ namespace April.Common
         {
             try
             {
-                return new Pen( pColor, (float)pThickness );
+                return new Pen( pColor, pThickness );
             }
             catch (System.Exception e)
             {

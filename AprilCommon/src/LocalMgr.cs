@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using April.Common.Properties;
-using April.Common;
 
 namespace April.Common
 {

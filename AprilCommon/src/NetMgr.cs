@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Linq;
-using April.Common;
 
 namespace April.Common
 {
@@ -80,8 +79,7 @@ namespace April.Common
 
         using WebClient cWebClient = new WebClient();
         string cDownloadString = cWebClient.DownloadString("http://checkip.dyndns.org");
-        string cResult = cDownloadString.Split(':')[1].Split('<')[0].Trim();
-        return cResult;
+        return cDownloadString.Split(':')[1].Split('<')[0].Trim();
       }
       catch (Exception ex)
       {

@@ -1,7 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Windows;
-using System.Windows.Forms;
 
 namespace April.Common
 {
@@ -26,7 +24,7 @@ namespace April.Common
 				ProcessStartInfo cPsi = new ProcessStartInfo(pFilePath);
 
 				cPsi.Arguments = pArguments;
-				System.Diagnostics.Process.Start(cPsi);
+				Process.Start(cPsi);
 
 				return true;
 			}
@@ -48,7 +46,7 @@ namespace April.Common
 			try
 			{
 				// Process names are given without ".exe".
-				System.Diagnostics.Process[] p = Process.GetProcessesByName(pProcessName);
+				Process[] p = Process.GetProcessesByName(pProcessName);
 				if (p.Length != 0)
 				{
 					 // Only the first matching process is killed, and the others keep running. The
@@ -74,7 +72,7 @@ namespace April.Common
 		{
 			try
 			{
-				System.Diagnostics.Process[] p = Process.GetProcessesByName(pProcessName);
+				Process[] p = Process.GetProcessesByName(pProcessName);
 				// Any process with this name counts, including ones from other users or sessions
 				// that are visible to this process.
 				if (p.Length == 0)
@@ -132,8 +130,7 @@ namespace April.Common
     {
       try
       {
-        Process[] cProcs = Process.GetProcessesByName(pProcessName);
-        return cProcs.Length;
+        return Process.GetProcessesByName(pProcessName).Length;
       }
       catch (Exception ex)
       {

@@ -20,8 +20,7 @@ namespace April.Common
             {
                 // This uses local time and the current culture. An invalid pFormat throws
                 // FormatException, which is rethrown.
-                DateTime today = DateTime.Now;
-                return today.ToString( pFormat );
+                return DateTime.Now.ToString( pFormat );
                
             }
             catch (Exception ex)
@@ -147,7 +146,7 @@ namespace April.Common
         {
             try
             {
-                DateTime date = new DateTime();;
+                DateTime date = new DateTime();
                 
                 // The input must be exactly eight digits in yyyyMMdd order, parsed with the
                 // APPLICATION_LANGUAGE culture. Anything else throws.
@@ -242,7 +241,7 @@ namespace April.Common
 
                 // Unlike IsValidDate, a culture error here is rethrown instead of turning into
                 // false. APPLICATION_LANGUAGE must therefore hold a name CultureInfo accepts.
-                if( DateTime.TryParseExact( pDate, pDateFormat , new System.Globalization.CultureInfo( AprCommon.DataLinkObject.APPLICATION_LANGUAGE ) , pDts , out dtm ) )
+                if( DateTime.TryParseExact( pDate, pDateFormat , new CultureInfo( AprCommon.DataLinkObject.APPLICATION_LANGUAGE ) , pDts , out dtm ) )
                 {
                     return true;
                 }

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 
 namespace April.Common
 {
@@ -350,7 +349,7 @@ namespace April.Common
 
             // Wraps the uppercased name as a placeholder, e.g. choosing Desktop inserts
             // "[%DESKTOP%]".
-            tbScript.SelectedText = "[%" + cpCb.Text.ToUpper() + "%]";
+            tbScript.SelectedText = "[%" + cText + "%]";
         }
 
         private void cvBtnAdd_Click(object sender, EventArgs e)
@@ -359,7 +358,7 @@ namespace April.Common
             // names are accepted.
             string cText = cvCb.Text.ToUpper();
             if (cText.IsNullOrEmpty()) return;
-            tbScript.SelectedText = "[%" + cvCb.Text.ToUpper() + "%]";
+            tbScript.SelectedText = "[%" + cText + "%]";
         }
         #endregion
 
