@@ -7,7 +7,7 @@ namespace April.Common
 {
     /// <summary>
     /// File and folder helpers: most log failures and return false or an empty value instead of
-    /// throwing, but the size, extension, existence and listing helpers rethrow.
+    /// throwing, but the write, size, extension, existence and listing helpers rethrow.
     /// </summary>
     public class FileMgr
     {

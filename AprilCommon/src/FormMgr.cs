@@ -11,8 +11,8 @@ namespace April.Common
     public class FormMgr
     {
         /// <summary>
-        /// Static multicast event: every form created by ShowForm stays subscribed, and nothing
-        /// shown here removes a handler.
+        /// Static multicast event: every form created by ShowForm stays subscribed until it is
+        /// closed.
         /// </summary>
         private static event DTOEventHandler cDTOEvent;
 

@@ -213,10 +213,10 @@ namespace April.Common
 			{
 				// The key is created only when it is missing. It is then reopened as writable,
 				// and every key opened here is closed again.
-				using (RegistryKey cKey = RegistryMgr.OpenKey(BASE_PATH + "\\Settings"))
+				using (RegistryKey cKey = OpenKey(APPLICATION_SETTINGS_PATH))
 					if (cKey == null)
-						RegistryMgr.CreateKey(BASE_PATH + "\\Settings").Close();
-				using (RegistryKey cKey = OpenKey(BASE_PATH + "\\Settings"))
+						CreateKey(APPLICATION_SETTINGS_PATH).Close();
+				using (RegistryKey cKey = OpenKey(APPLICATION_SETTINGS_PATH))
 					SetValue(cKey, "language", pLang);
 			}
 			catch (Exception ex)
@@ -235,10 +235,10 @@ namespace April.Common
 			{
 				// A missing settings key gives an empty string, which GetStrings treats as
 				// English. A key that exists but has no value throws instead.
-				using (RegistryKey cKey = RegistryMgr.OpenKey(BASE_PATH + "\\Settings"))
+				using (RegistryKey cKey = OpenKey(APPLICATION_SETTINGS_PATH))
 					if (cKey == null)
 						return string.Empty;
-				using (RegistryKey cKey = OpenKey(BASE_PATH + "\\Settings"))
+				using (RegistryKey cKey = OpenKey(APPLICATION_SETTINGS_PATH))
 					return GetValue(cKey, "language");
 			}
 			catch (Exception ex)
