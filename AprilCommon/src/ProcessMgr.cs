@@ -46,12 +46,12 @@ namespace April.Common
 			try
 			{
 				// Process names are given without ".exe".
-				Process[] p = Process.GetProcessesByName(pProcessName);
-				if (p.Length != 0)
+				Process[] cProcs = Process.GetProcessesByName(pProcessName);
+				if (cProcs.Length != 0)
 				{
 					 // Only the first matching process is killed, and the others keep running. The
 					 // result is true even if more instances remain.
-					 p[0].Kill();
+					 cProcs[0].Kill();
 					return true;
 				}
 				return false;
@@ -72,10 +72,10 @@ namespace April.Common
 		{
 			try
 			{
-				Process[] p = Process.GetProcessesByName(pProcessName);
+				Process[] cProcs = Process.GetProcessesByName(pProcessName);
 				// Any process with this name counts, including ones from other users or sessions
 				// that are visible to this process.
-				if (p.Length == 0)
+				if (cProcs.Length == 0)
 					return false;
 
 				return true;
